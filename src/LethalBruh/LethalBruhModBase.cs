@@ -9,10 +9,10 @@ using UnityEngine;
 
 namespace LethalBruh
 {
-	[BepInPlugin("EvleRia.LB", "Lethal Bruh LC Mod", "1.1.0")]
+	[BepInPlugin(modGUID, modName, modVersion)]
 	public class LethalBruhModBase : BaseUnityPlugin
 	{
-		private readonly Harmony harmony = new Harmony("EvleRia.LB");
+		private readonly Harmony harmony = new Harmony(modGUID);
 		private const string modGUID = "EvleRia.LB";
 		private const string modName = "Lethal Bruh LC Mod";
 		private const string modVersion = "1.1.0";
@@ -29,7 +29,7 @@ namespace LethalBruh
 			{
 				Instance = this;
 			}
-			MLS = BepInEx.Logging.Logger.CreateLogSource("EvleRia.LB");
+			MLS = BepInEx.Logging.Logger.CreateLogSource(modGUID);
 			MLS.LogInfo("Loading Lethal Bruh Mod.");
 			MLS.LogInfo("\r\n.__          __  .__           .__    ___.               .__     \r\n|  |   _____/  |_|  |__ _____  |  |   \\_ |_________ __ __|  |__  \r\n|  | _/ __ \\   __\\  |  \\\\__  \\ |  |    | __ \\_  __ \\  |  \\  |  \\ \r\n|  |_\\  ___/|  | |   Y  \\/ __ \\|  |__  | \\_\\ \\  | \\/  |  /   Y  \\\r\n|____/\\___  >__| |___|  (____  /____/  |___  /__|  |____/|___|  /\r\n          \\/          \\/     \\/            \\/                 \\/ \r\n");
 			//patching everything but jester
@@ -39,7 +39,7 @@ namespace LethalBruh
 			AssetBundle audioBundle = AssetBundle.LoadFromFile(audiopath);
 			// On failure the Jester patches are never applied, so the game keeps its own music and
 			// timer, while the sprint patch above stays active.
-			if ((UnityEngine.Object)audioBundle == (UnityEngine.Object)null)
+			if (audioBundle == null)
 			{
 				MLS.LogError("Failed to load audio asset for Jester Free Bird TOTEM Remix Theme!");
 				return;
