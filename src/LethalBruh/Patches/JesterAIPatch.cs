@@ -16,8 +16,7 @@ namespace LethalBruh.Patches
 			// A null or empty array leaves the game's own clip in place.
 			if (popSfx != null && popSfx.Length != 0)
 			{
-				AudioClip item = popSfx[0];
-				___popGoesTheWeaselTheme = item;
+				___popGoesTheWeaselTheme = popSfx[0];
 			}
 		}
 		//screamSFX
@@ -28,14 +27,13 @@ namespace LethalBruh.Patches
 			AudioClip[] screamSfx = LethalBruhModBase.screamSFX;
 			if (screamSfx != null && screamSfx.Length != 0)
 			{
-				AudioClip item = screamSfx[0];
-				___screamingSFX = item;
+				___screamingSFX = screamSfx[0];
 			}
 		}
 
 		[HarmonyPatch("SetJesterInitialValues")]
 		[HarmonyPostfix]
-		public static void JestAIInitialPatch(ref float ___popUpTimer)
+		public static void JesterAIInitialPatch(ref float ___popUpTimer)
 		{
 			// Runs after SetJesterInitialValues, so 35 seconds replaces whatever value it set.
 			___popUpTimer = 35f;
