@@ -1,8 +1,5 @@
-using System;
-using System.Runtime.CompilerServices;
 using BepInEx;
 using BepInEx.Logging;
-using GameNetcodeStuff;
 using HarmonyLib;
 using LethalBruh.Patches;
 using UnityEngine;
