@@ -30,7 +30,7 @@ namespace LethalBruh
 			MLS.LogInfo("Loading Lethal Bruh Mod.");
 			MLS.LogInfo("\r\n.__          __  .__           .__    ___.               .__     \r\n|  |   _____/  |_|  |__ _____  |  |   \\_ |_________ __ __|  |__  \r\n|  | _/ __ \\   __\\  |  \\\\__  \\ |  |    | __ \\_  __ \\  |  \\  |  \\ \r\n|  |_\\  ___/|  | |   Y  \\/ __ \\|  |__  | \\_\\ \\  | \\/  |  /   Y  \\\r\n|____/\\___  >__| |___|  (____  /____/  |___  /__|  |____/|___|  /\r\n          \\/          \\/     \\/            \\/                 \\/ \r\n");
 			//patching everything but jester
-			harmony.PatchAll(typeof(PlayerControllerBPatch));
+			harmony.PatchAll(typeof(LethalBruh.Patches.PlayerControllerBPatch));
 			//jester
 			string audiopath = Instance.Info.Location.TrimEnd("LethalBruh.dll".ToCharArray()) + "jestersfx";
 			AssetBundle audioBundle = AssetBundle.LoadFromFile(audiopath);
@@ -47,7 +47,7 @@ namespace LethalBruh
 			screamSFX = audioBundle.LoadAssetWithSubAssets<AudioClip>("assets/freebird2.mp3");
 			// Applied only after both arrays are assigned, so the Start prefixes never read them
 			// unset.
-			harmony.PatchAll(typeof(JesterAIPatch));
+			harmony.PatchAll(typeof(LethalBruh.Patches.JesterAIPatch));
 			MLS.LogInfo("Lethal Bruh Mod loaded. Press ESC if the game is frozen occasionally.");
 			MLS.LogInfo("Beware of any Gribnar activities.");
 			harmony.PatchAll(typeof(LethalBruhModBase));
